@@ -148,11 +148,19 @@ public class JobsTests {
 		Put(inv.Inventor[2], "string", 1);
 		Run("key i", "click 1400 120");
 		Assert.Equal(new[] { "Крафт" }, Shown("Box"));
-		Assert.Equal(new[] { "pickaxe", "iron", "wood", "string" }, Shown("Button").Where(c => c != null && c != "").ToArray());
+		Assert.Equal(new[] { "planks", "wood", "wood", "wood", "pickaxe", "iron", "wood", "string" }, Shown("Button").Where(c => c != "").ToArray());
 		Run("click 660 259");
-		Assert.Equal(("pickaxe", 1, Items.ItemType.weapon), (inv.Inventor[3].name, inv.Inventor[3].num, inv.Inventor[3].myType));
-		Assert.Equal(3, inv.Inventor[0].num);
-		Assert.Equal(("", ""), (inv.Inventor[1].name, inv.Inventor[2].name));
+		Assert.Equal(("planks", 1), (inv.Inventor[3].name, inv.Inventor[3].num));
+		Assert.Equal((1, 1, 1), (inv.Inventor[0].num, inv.Inventor[1].num, inv.Inventor[2].num));
+	}
+
+	[Fact]
+	public void UnitSplitOffInTheBagAfterAWeaponMergesBack() {
+		Put(inv.panel[0], "sword", 1, Items.ItemType.weapon);
+		Put(inv.Inventor[0], "wood", 3);
+		Run("key i", "click " + Hotbar0, "click " + Hotbar0, "rclick " + Bag0, "click " + Bag0);
+		Assert.Equal(("wood", 3), (inv.Inventor[0].name, inv.Inventor[0].num));
+		Assert.Equal("", inv.selIt.name);
 	}
 
 	[Fact]

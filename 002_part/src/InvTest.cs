@@ -245,12 +245,14 @@ public class InvTest : MonoBehaviour {
 									if(Inventor[id].num > 1){
 										selIt.name = Inventor[id].name;
 										selIt.num = 1;
+										selIt.myType = Inventor[id].myType;
 										Inventor[id].name = Inventor[id].name;
 										Inventor[id].num = Inventor[id].num-(1);
 									}
 									else{
 										selIt.name = Inventor[id].name;
 										selIt.num = selIt.num + 1;
+										selIt.myType = Inventor[id].myType;
 										Inventor[id].name = string.Empty;
 										Inventor[id].num = 0;
 									}
@@ -308,7 +310,7 @@ public class InvTest : MonoBehaviour {
 				Rect startI = new Rect(Screen.height/1.2f/10.9f + Screen.width/4+Screen.width/34, Screen.height/8 + Screen.height/1.2f/10.9f, Screen.width/25, Screen.width/25);
 				int timX = 0;
 				int timY = 0;
-				int note = 0;
+				int note = -1;
 				// Craft list: 16 rows in two columns of eight, each an output button and its three
 				// ingredients.
 				for(int i = 0; i < 16; i++)
@@ -320,8 +322,8 @@ public class InvTest : MonoBehaviour {
 					else
 						bugtset = sel;
 					bool founded = false;
-					// Starts one past the last recipe shown, so Recipes[0] is never listed and
-					// each row shows the next craftable recipe.
+					// Starts one past the last recipe shown, from Recipes[0] on, so each row
+					// shows the next craftable recipe.
 					for(int k = note+1; k < Recipes.Length; k++)
 					{
 						bool yu = validTest(Recipes[k].item1.name);
