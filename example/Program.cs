@@ -5,7 +5,7 @@ using System.Linq;
 using UnityEngine;
 
 public static class Game {
-	public const string Commands = "commands: key K (i, e, 1-9), click X Y, rclick X Y, walk X Y Z, or a blank line";
+	const string Commands = "commands: key K (i, e, 1-9), click X Y, rclick X Y, walk X Y Z, or a blank line";
 	public static GameObject player;
 	public static InvTest inv;
 
