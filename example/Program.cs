@@ -76,13 +76,14 @@ public static class Game {
 	public static bool Run(string line) {
 		string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		float[] number = word.Skip(1).Select(w => float.TryParse(w, out float n) ? n : float.NaN).ToArray();
+		bool numeric = !number.Any(float.IsNaN);
 		if(word.Length == 0)
 			Host.Frame();
 		else if(word[0] == "key" && word.Length == 2)
 			Host.Frame(word[1]);
-		else if((word[0] == "click" || word[0] == "rclick") && number.Length == 2 && !number.Any(float.IsNaN))
+		else if((word[0] == "click" || word[0] == "rclick") && number.Length == 2 && numeric)
 			Host.Frame(null, word[0] == "click" ? 0 : 1, number[0], number[1]);
-		else if(word[0] == "walk" && number.Length == 3 && !number.Any(float.IsNaN)){
+		else if(word[0] == "walk" && number.Length == 3 && numeric){
 			player.transform.position = new Vector3(number[0], number[1], number[2]);
 			Host.Frame();
 		}

@@ -20,8 +20,9 @@ namespace UnityEngine {
 				Vector3 to = c.transform.position - origin;
 				float along = Vector3.Dot(to, direction) / length;
 				float square = c.radius * c.radius;
-				float off = Vector3.Dot(to, to) - along * along;
-				if(Vector3.Dot(to, to) <= square || off > square)
+				float apart = Vector3.Dot(to, to);
+				float off = apart - along * along;
+				if(apart <= square || off > square)
 					continue;
 				float distance = along - (float)Math.Sqrt(square - off);
 				if(distance >= 0 && distance <= maxDistance){
