@@ -142,7 +142,7 @@ public class JobsTests {
 	}
 
 	[Fact]
-	public void CraftingListsRecipesInTheBagAndCraftsOneUnitPerIngredient() {
+	public void CraftingListsRecipesTheBagHoldsAndCraftsOnlyWhereTheProductFits() {
 		Put(inv.Inventor[0], "wood", 4);
 		Put(inv.Inventor[1], "iron", 1);
 		Put(inv.Inventor[2], "string", 1);
@@ -152,6 +152,12 @@ public class JobsTests {
 		Run("click 660 259");
 		Assert.Equal(("planks", 1), (inv.Inventor[3].name, inv.Inventor[3].num));
 		Assert.Equal((1, 1, 1), (inv.Inventor[0].num, inv.Inventor[1].num, inv.Inventor[2].num));
+		Assert.Equal(new[] { "pickaxe", "iron", "wood", "string" }, Shown("Button").Where(c => c != "").ToArray());
+		foreach(InvTest.Itam slot in inv.Inventor.Where(slot => slot.name == ""))
+			Put(slot, "rock", 1);
+		Run("click 660 259");
+		Assert.Equal((1, 1, 1), (inv.Inventor[0].num, inv.Inventor[1].num, inv.Inventor[2].num));
+		Assert.DoesNotContain(inv.Inventor, slot => slot.name == "pickaxe");
 	}
 
 	[Fact]

@@ -326,12 +326,11 @@ public class InvTest : MonoBehaviour {
 					// shows the next craftable recipe.
 					for(int k = note+1; k < Recipes.Length; k++)
 					{
-						bool yu = validTest(Recipes[k].item1.name);
-						bool yu1 = validTest(Recipes[k].item2.name);
-						bool yu2 = validTest(Recipes[k].item3.name);
-						// A recipe is craftable when each ingredient name is in the bag at least
-						// once; counts are not checked, so a recipe needing the same item twice
-						// passes with one unit.
+						bool yu = validTest(Recipes[k].item1.name, 1);
+						bool yu1 = validTest(Recipes[k].item2.name, Recipes[k].item2.name == Recipes[k].item1.name ? 2 : 1);
+						bool yu2 = validTest(Recipes[k].item3.name, 1 + (Recipes[k].item3.name == Recipes[k].item1.name ? 1 : 0) + (Recipes[k].item3.name == Recipes[k].item2.name ? 1 : 0));
+						// A recipe is craftable when the bag holds each ingredient as many times as
+						// the recipe names it.
 						if(yu && yu1 && yu2)
 						{
 							note = k;
@@ -377,16 +376,16 @@ public class InvTest : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// True when any bag slot holds that name; the hotbar is not searched.
+	/// True when the bag's slots of that name hold at least need units; the hotbar is not searched.
 	/// </summary>
-	bool validTest(string nam){
-		bool im = false;
+	bool validTest(string nam, int need){
+		int im = 0;
 		for(int i = 0; i< Inventor.Length; i++){
 			if(Inventor[i].name != string.Empty && Inventor[i].name == nam){
-				im = true;
+				im = im + Inventor[i].num;
 			}
 		}
-		return im;
+		return im >= need;
 	}
 	/// <summary>
 	/// Adds one CreatedItem to the bag before taking the ingredients away.
@@ -398,7 +397,7 @@ public class InvTest : MonoBehaviour {
 		bool do4 = false;
 		for(int i = 0; i < Inventor.Length; i++){
 			// The first empty slot, or the first stackable slot of the same name, before it wins;
-			// when the bag is full, nothing is added but ingredients are still used.
+			// when the bag is full, nothing is added and no ingredient is used.
 			if(Inventor[i].name == string.Empty && do4 == false){
 				Inventor[i].name = CreatedItem;
 				Inventor[i].myType = itemtype;
@@ -410,6 +409,8 @@ public class InvTest : MonoBehaviour {
 				do4 = true;
 			}
 		}
+		if(do4 == false)
+			return;
 		for(int i = 0; i < Inventor.Length; i++){
 			// Takes one unit from the first matching slot for each ingredient; a slot emptied here
 			// keeps its type and is cleared only by name.
