@@ -326,9 +326,9 @@ public class InvTest : MonoBehaviour {
 					// shows the next craftable recipe.
 					for(int k = note+1; k < Recipes.Length; k++)
 					{
-						bool yu = validTest(Recipes[k].item1.name, 1);
-						bool yu1 = validTest(Recipes[k].item2.name, Recipes[k].item2.name == Recipes[k].item1.name ? 2 : 1);
-						bool yu2 = validTest(Recipes[k].item3.name, 1 + (Recipes[k].item3.name == Recipes[k].item1.name ? 1 : 0) + (Recipes[k].item3.name == Recipes[k].item2.name ? 1 : 0));
+						bool yu = validTest(Recipes[k].item1.name, Recipes[k]);
+						bool yu1 = validTest(Recipes[k].item2.name, Recipes[k]);
+						bool yu2 = validTest(Recipes[k].item3.name, Recipes[k]);
 						// A recipe is craftable when the bag holds each ingredient as many times as
 						// the recipe names it.
 						if(yu && yu1 && yu2)
@@ -376,9 +376,11 @@ public class InvTest : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// True when the bag's slots of that name hold at least need units; the hotbar is not searched.
+	/// True when the bag's slots of that name hold as many units as the recipe names it; the hotbar
+	/// is not searched.
 	/// </summary>
-	bool validTest(string nam, int need){
+	bool validTest(string nam, Recipe recipe){
+		int need = (recipe.item1.name == nam ? 1 : 0) + (recipe.item2.name == nam ? 1 : 0) + (recipe.item3.name == nam ? 1 : 0);
 		int im = 0;
 		for(int i = 0; i< Inventor.Length; i++){
 			if(Inventor[i].name != string.Empty && Inventor[i].name == nam){
