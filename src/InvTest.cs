@@ -40,7 +40,6 @@ public class InvTest : MonoBehaviour {
 		// 135 px of height, while slots step Screen.width/20 apart, so at 1920x1080 a 99 px slot
 		// sits in a 96 px stride.
 		Rect start = new Rect(Screen.width/4+Screen.width/34, Screen.height - Screen.height/1.2f/10.9f, Screen.width/25, Screen.width/25);
-		int timx = 0;
 		// Nine hotbar slots are indexed without bounds checks, so panel must hold at least nine
 		// entries, each non-null.
 		for(int i = 0; i<9; i++){
@@ -58,19 +57,19 @@ public class InvTest : MonoBehaviour {
 				// An empty slot is marked by string.Empty, not null; a null name would fall
 				// through to Resources.Load and fail.
 				if(panel[i].name == string.Empty){
-					GUI.Button(new Rect(start.x + (Screen.width/20)*timx, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", tst);
+					GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", tst);
 				}
 				if(panel[i].name != string.Empty){
-					GUI.Button(new Rect(start.x + (Screen.width/20)*timx, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(panel[i].name, typeof(Texture2D)) as Texture2D, tst);
+					GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(panel[i].name, typeof(Texture2D)) as Texture2D, tst);
 					if(panel[i].num > 1)
-					GUI.Label(new Rect(start.x + (Screen.width/20)*timx+(Screen.height/1.2f/10.9f/1.3f), start.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), start.width, start.height), panel[i].num.ToString());
+					GUI.Label(new Rect(start.x + (Screen.width/20)*i+(Screen.height/1.2f/10.9f/1.3f), start.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), start.width, start.height), panel[i].num.ToString());
 				}
 			}
 			else{
 				if(panel[i].name == string.Empty){
 					// Clicking an empty slot drops the held stack there even when nothing is held,
 					// so the slot takes selIt's name as is.
-					if(GUI.Button(new Rect(start.x + (Screen.width/20)*timx, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel)){
+					if(GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel)){
 						panel[i].name = selIt.name;
 						panel[i].num = selIt.num;
 						panel[i].myType = selIt.myType;
@@ -80,7 +79,7 @@ public class InvTest : MonoBehaviour {
 				}
 				else{
 					Event e = Event.current;
-					if(GUI.Button(new Rect(start.x + (Screen.width/20)*timx, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(panel[i].name, typeof(Texture2D)) as Texture2D, sel)){
+					if(GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(panel[i].name, typeof(Texture2D)) as Texture2D, sel)){
 						// Left click: pick up the whole stack, merge into a same-name stack, or
 						// swap with what is held.
 						if(e.button == 0){
@@ -120,8 +119,7 @@ public class InvTest : MonoBehaviour {
 									selIt.name = panel[i].name;
 									selIt.num = 1;
 									selIt.myType = panel[i].myType;
-									panel[i].name = panel[i].name;
-									panel[i].num = panel[i].num-(1);
+									panel[i].num = panel[i].num-1;
 									
 								}
 								else{
@@ -142,15 +140,12 @@ public class InvTest : MonoBehaviour {
 									// A slot down to one unit is emptied instead of left at zero.
 									if(panel[i].num != 1){
 										if(panel[i].myType == Items.ItemType.item && panel[i].myType == selIt.myType){
-											selIt.name = panel[i].name;
 											selIt.num = selIt.num + 1;
-											panel[i].name = panel[i].name;
-											panel[i].num = panel[i].num-(1);
+											panel[i].num = panel[i].num-1;
 										}
 									}
 									else{
 										if(panel[i].myType == Items.ItemType.item && panel[i].myType == selIt.myType){
-											selIt.name = panel[i].name;
 											selIt.num = selIt.num + 1;
 											panel[i].name = string.Empty;
 											panel[i].num = 0;
@@ -172,10 +167,9 @@ public class InvTest : MonoBehaviour {
 						}
 					}
 					if(panel[i].num > 1)
-						GUI.Label(new Rect(start.x + (Screen.width/20)*timx+(Screen.height/1.2f/10.9f/1.3f), start.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), start.width, start.height), panel[i].num.ToString());
+						GUI.Label(new Rect(start.x + (Screen.width/20)*i+(Screen.height/1.2f/10.9f/1.3f), start.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), start.width, start.height), panel[i].num.ToString());
 				}
 			}
-			timx = timx+1;
 		}
 		// The bag and craft panels plus the cursor stack are drawn only while the bag is open;
 		// selIt is never shown otherwise.
@@ -203,9 +197,6 @@ public class InvTest : MonoBehaviour {
 							Inventor[id].name = selIt.name;
 							Inventor[id].num = selIt.num;
 							Inventor[id].myType = selIt.myType;
-							// Reads back the value just copied from selIt, so selIt's type is left
-							// unchanged.
-							selIt.myType = Inventor[id].myType;
 							selIt.name = string.Empty;
 							selIt.num = 0;
 						}
@@ -246,8 +237,7 @@ public class InvTest : MonoBehaviour {
 										selIt.name = Inventor[id].name;
 										selIt.num = 1;
 										selIt.myType = Inventor[id].myType;
-										Inventor[id].name = Inventor[id].name;
-										Inventor[id].num = Inventor[id].num-(1);
+										Inventor[id].num = Inventor[id].num-1;
 									}
 									else{
 										selIt.name = Inventor[id].name;
@@ -261,15 +251,12 @@ public class InvTest : MonoBehaviour {
 									if(selIt.name == Inventor[id].name){
 										if(Inventor[id].num != 1){
 											if(Inventor[id].myType == Items.ItemType.item && Inventor[id].myType == selIt.myType){
-												selIt.name = Inventor[id].name;
 												selIt.num = selIt.num + 1;
-												Inventor[id].name = Inventor[id].name;
-												Inventor[id].num = Inventor[id].num-(1);
+												Inventor[id].num = Inventor[id].num-1;
 											}
 										}
 										else{
 											if(Inventor[id].myType == Items.ItemType.item && Inventor[id].myType == selIt.myType){
-												selIt.name = Inventor[id].name;
 												selIt.num = selIt.num + 1;
 												Inventor[id].name = string.Empty;
 												Inventor[id].num = 0;
@@ -490,7 +477,6 @@ public class InvTest : MonoBehaviour {
 		}
 		else if(Input.GetKeyDown("e")){
 			RaycastHit hit;
-			hit = new RaycastHit();
 			if(Physics.Raycast(camera.transform.position, camera.transform.forward, out hit, 20)){
 				Collider hitem = hit.collider;
 				if(hitem.tag == "Item" && hitem.GetComponent<Items>()){
@@ -526,7 +512,7 @@ public class InvTest : MonoBehaviour {
 					// The world object is destroyed only when a slot took it; with everything full
 					// it stays.
 					if(qw == true){
-						Destroy(hitem.collider.gameObject);
+						Destroy(hitem.gameObject);
 					}
 				}
 			}

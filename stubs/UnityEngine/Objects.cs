@@ -55,7 +55,6 @@ namespace UnityEngine {
 		public Transform transform => gameObject.transform;
 		public override string name { get => gameObject.name; set => gameObject.name = value; }
 		public string tag => gameObject.tag;
-		public Collider collider => GetComponent<Collider>();
 		public T GetComponent<T>() where T : Component {
 			return gameObject.GetComponent<T>();
 		}
