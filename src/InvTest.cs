@@ -46,21 +46,21 @@ public class InvTest : MonoBehaviour {
 			// With the bag closed the hotbar is display only: clicks are ignored and the selected
 			// slot gets its own texture.
 			if(!enab){
-				GUIStyle tst = new GUIStyle();
+				GUIStyle slotStyle = new GUIStyle();
 			
 				if(i == selectedPan){
-					tst.normal.background = selectedPanTexture;
+					slotStyle.normal.background = selectedPanTexture;
 				}
 				else{
-					tst.normal.background = sel.normal.background;
+					slotStyle.normal.background = sel.normal.background;
 				}
 				// An empty slot is marked by string.Empty, not null; a null name would fall
 				// through to Resources.Load and fail.
 				if(panel[i].name == string.Empty){
-					GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", tst);
+					GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", slotStyle);
 				}
 				if(panel[i].name != string.Empty){
-					GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(panel[i].name, typeof(Texture2D)) as Texture2D, tst);
+					GUI.Button(new Rect(start.x + (Screen.width/20)*i, start.y, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(panel[i].name, typeof(Texture2D)) as Texture2D, slotStyle);
 					if(panel[i].num > 1)
 					GUI.Label(new Rect(start.x + (Screen.width/20)*i+(Screen.height/1.2f/10.9f/1.3f), start.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), start.width, start.height), panel[i].num.ToString());
 				}
@@ -187,13 +187,13 @@ public class InvTest : MonoBehaviour {
 			if(inv){
 				
 				Rect startI = new Rect(Screen.width/4+Screen.width/34, Screen.height/8 + Screen.height/1.2f/10.9f, Screen.width/25, Screen.width/25);
-				int timX = 0;
-				int timY = 0;
+				int column = 0;
+				int row = 0;
 				// Inventor must hold at least 72 entries; they are laid out nine per row over
 				// eight rows.
 				for(int id = 0; id< 72; id++){
 					if(Inventor[id].name == string.Empty){
-						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*timX, startI.y + (Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel)){
+						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y + (Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel)){
 							Inventor[id].name = selIt.name;
 							Inventor[id].num = selIt.num;
 							Inventor[id].myType = selIt.myType;
@@ -203,7 +203,7 @@ public class InvTest : MonoBehaviour {
 					}
 					if(Inventor[id].name != string.Empty){
 						Event e = Event.current;
-						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*timX, startI.y + (Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Inventor[id].name, typeof(Texture2D)) as Texture2D, sel)){
+						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y + (Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Inventor[id].name, typeof(Texture2D)) as Texture2D, sel)){
 							if(e.button == 0){
 								if(selIt.name == string.Empty || selIt.name == null){
 									selIt.name = Inventor[id].name;
@@ -280,34 +280,34 @@ public class InvTest : MonoBehaviour {
 							}
 						}
 						if(Inventor[id].num > 1)
-							GUI.Label(new Rect(startI.x + (Screen.width/20)*timX+(Screen.height/1.2f/10.9f/1.3f), startI.y+(Screen.height/1.2f/10.9f)*timY + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), startI.width, startI.height), Inventor[id].num.ToString());
+							GUI.Label(new Rect(startI.x + (Screen.width/20)*column+(Screen.height/1.2f/10.9f/1.3f), startI.y+(Screen.height/1.2f/10.9f)*row + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), startI.width, startI.height), Inventor[id].num.ToString());
 					}
-					timX = timX+1;
+					column = column+1;
 					// Wraps to a new row after every ninth slot; the last index, 71, needs no
 					// wrap.
 					if(id==8 || id == 17 || id == 26 || id == 35 || id == 44 || id == 53 || id == 62){
-						timX = 0;
-						timY = timY+1;
+						column = 0;
+						row = row+1;
 					}
 				}
-				timX = 0;
+				column = 0;
 			}
 			else
 			{
 				Rect startI = new Rect(Screen.height/1.2f/10.9f + Screen.width/4+Screen.width/34, Screen.height/8 + Screen.height/1.2f/10.9f, Screen.width/25, Screen.width/25);
-				int timX = 0;
-				int timY = 0;
+				int column = 0;
+				int row = 0;
 				int note = -1;
 				// Craft list: 16 rows in two columns of eight, each an output button and its three
 				// ingredients.
 				for(int i = 0; i < 16; i++)
 				{
-					GUIStyle bugtset = new GUIStyle();
+					GUIStyle outputStyle = new GUIStyle();
 					// Column 0 and 4 hold the clickable output, drawn with the highlight texture.
-					if(timX == 0 || timX == 4)
-						bugtset.normal.background = selectedPanTexture;
+					if(column == 0 || column == 4)
+						outputStyle.normal.background = selectedPanTexture;
 					else
-						bugtset = sel;
+						outputStyle = sel;
 					bool founded = false;
 					// Starts one past the last recipe shown, from Recipes[0] on, so each row
 					// shows the next craftable recipe.
@@ -327,38 +327,38 @@ public class InvTest : MonoBehaviour {
 					}
 					if(founded)
 					{
-						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*timX, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].name, typeof(Texture2D)) as Texture2D, bugtset))
+						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].name, typeof(Texture2D)) as Texture2D, outputStyle))
 						{
 							ApplyItem(Recipes[note].item1.name,Recipes[note].item2.name,Recipes[note].item3.name, Recipes[note].name, Recipes[note].MyType);
 						}
-						GUI.Button(new Rect(startI.x + (Screen.width/20)*timX+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item1.name, typeof(Texture2D)) as Texture2D, sel);
-						GUI.Button(new Rect(startI.x + (Screen.width/20)*timX+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item2.name, typeof(Texture2D)) as Texture2D, sel);
-						GUI.Button(new Rect(startI.x + (Screen.width/20)*timX+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item3.name, typeof(Texture2D)) as Texture2D, sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item1.name, typeof(Texture2D)) as Texture2D, sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item2.name, typeof(Texture2D)) as Texture2D, sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item3.name, typeof(Texture2D)) as Texture2D, sel);
 					}
 					else{
 						{
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*timX, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", bugtset);
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*timX+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*timX+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*timX+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*timY, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
+							GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", outputStyle);
+							GUI.Button(new Rect(startI.x + (Screen.width/20)*column+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
+							GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
+							GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
 						}
 					}
-					timY++;
+					row++;
 					// After eight rows the layout moves to the second column.
-					if(timY == 8)
+					if(row == 8)
 					{
-						timX = 4;
-						timY = 0;
+						column = 4;
+						row = 0;
 					}
 				}
 			}
 			if(selIt.num != 0){
 				// Mouse y is flipped because Input.mousePosition starts at the bottom while GUI
 				// starts at the top; the icon is centred on the cursor.
-				Rect startee = new Rect(Input.mousePosition.x-Screen.height/1.2f/10.9f/2, Screen.height-Input.mousePosition.y-Screen.height/1.2f/10.9f/2, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f);
-				GUI.DrawTexture(startee, Resources.Load(selIt.name, typeof(Texture2D)) as Texture2D);
+				Rect cursor = new Rect(Input.mousePosition.x-Screen.height/1.2f/10.9f/2, Screen.height-Input.mousePosition.y-Screen.height/1.2f/10.9f/2, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f);
+				GUI.DrawTexture(cursor, Resources.Load(selIt.name, typeof(Texture2D)) as Texture2D);
 				if(selIt.num > 1)
-					GUI.Label(new Rect(startee.x + (Screen.height/1.2f/10.9f/1.3f), startee.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), startee.width, startee.height), selIt.num.ToString());
+					GUI.Label(new Rect(cursor.x + (Screen.height/1.2f/10.9f/1.3f), cursor.y + (Screen.height/1.2f/10.9f/1.2f - Screen.height/17/2), cursor.width, cursor.height), selIt.num.ToString());
 			}
 		}
 	}
