@@ -297,7 +297,7 @@ public class InvTest : MonoBehaviour {
 				Rect startI = new Rect(Screen.height/1.2f/10.9f + Screen.width/4+Screen.width/34, Screen.height/8 + Screen.height/1.2f/10.9f, Screen.width/25, Screen.width/25);
 				int column = 0;
 				int row = 0;
-				int note = -1;
+				int shown = -1;
 				// Craft list: 16 rows in two columns of eight, each an output button and its three
 				// ingredients.
 				for(int i = 0; i < 16; i++)
@@ -311,29 +311,29 @@ public class InvTest : MonoBehaviour {
 					bool founded = false;
 					// Starts one past the last recipe shown, from Recipes[0] on, so each row
 					// shows the next craftable recipe.
-					for(int k = note+1; k < Recipes.Length; k++)
+					for(int k = shown+1; k < Recipes.Length; k++)
 					{
-						bool yu = validTest(Recipes[k].item1.name, Recipes[k]);
-						bool yu1 = validTest(Recipes[k].item2.name, Recipes[k]);
-						bool yu2 = validTest(Recipes[k].item3.name, Recipes[k]);
+						bool hasItem1 = validTest(Recipes[k].item1.name, Recipes[k]);
+						bool hasItem2 = validTest(Recipes[k].item2.name, Recipes[k]);
+						bool hasItem3 = validTest(Recipes[k].item3.name, Recipes[k]);
 						// A recipe is craftable when the bag holds each ingredient as many times as
 						// the recipe names it.
-						if(yu && yu1 && yu2)
+						if(hasItem1 && hasItem2 && hasItem3)
 						{
-							note = k;
+							shown = k;
 							founded = true;
 							break;
 						}
 					}
 					if(founded)
 					{
-						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].name, typeof(Texture2D)) as Texture2D, outputStyle))
+						if(GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[shown].name, typeof(Texture2D)) as Texture2D, outputStyle))
 						{
-							ApplyItem(Recipes[note].item1.name,Recipes[note].item2.name,Recipes[note].item3.name, Recipes[note].name, Recipes[note].MyType);
+							ApplyItem(Recipes[shown].item1.name,Recipes[shown].item2.name,Recipes[shown].item3.name, Recipes[shown].name, Recipes[shown].MyType);
 						}
-						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item1.name, typeof(Texture2D)) as Texture2D, sel);
-						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item2.name, typeof(Texture2D)) as Texture2D, sel);
-						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[note].item3.name, typeof(Texture2D)) as Texture2D, sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[shown].item1.name, typeof(Texture2D)) as Texture2D, sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[shown].item2.name, typeof(Texture2D)) as Texture2D, sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[shown].item3.name, typeof(Texture2D)) as Texture2D, sel);
 					}
 					else{
 						{
@@ -368,13 +368,13 @@ public class InvTest : MonoBehaviour {
 	/// </summary>
 	bool validTest(string nam, Recipe recipe){
 		int need = (recipe.item1.name == nam ? 1 : 0) + (recipe.item2.name == nam ? 1 : 0) + (recipe.item3.name == nam ? 1 : 0);
-		int im = 0;
+		int have = 0;
 		for(int i = 0; i< Inventor.Length; i++){
 			if(Inventor[i].name != string.Empty && Inventor[i].name == nam){
-				im = im + Inventor[i].num;
+				have = have + Inventor[i].num;
 			}
 		}
-		return im >= need;
+		return have >= need;
 	}
 	/// <summary>
 	/// Adds one CreatedItem to the bag before taking the ingredients away.
