@@ -380,49 +380,49 @@ public class InvTest : MonoBehaviour {
 	/// Adds one CreatedItem to the bag before taking the ingredients away.
 	/// </summary>
 	void ApplyItem(string nam, string nam2, string nam3, string CreatedItem, Items.ItemType itemtype){
-		bool do1 = false;
-		bool do2 = false;
-		bool do3 = false;
-		bool do4 = false;
+		bool used1 = false;
+		bool used2 = false;
+		bool used3 = false;
+		bool added = false;
 		for(int i = 0; i < Inventor.Length; i++){
 			// The first empty slot, or the first stackable slot of the same name, before it wins;
 			// when the bag is full, nothing is added and no ingredient is used.
-			if(Inventor[i].name == string.Empty && do4 == false){
+			if(Inventor[i].name == string.Empty && added == false){
 				Inventor[i].name = CreatedItem;
 				Inventor[i].myType = itemtype;
 				Inventor[i].num = 1;
-				do4 = true;
+				added = true;
 			}
-			else if(Inventor[i].name == CreatedItem&& do4 == false && Inventor[i].myType == Items.ItemType.item){
+			else if(Inventor[i].name == CreatedItem&& added == false && Inventor[i].myType == Items.ItemType.item){
 				Inventor[i].num = Inventor[i].num+1;
-				do4 = true;
+				added = true;
 			}
 		}
-		if(do4 == false)
+		if(added == false)
 			return;
 		for(int i = 0; i < Inventor.Length; i++){
 			// Takes one unit from the first matching slot for each ingredient; a slot emptied here
 			// keeps its type and is cleared only by name.
-			if(Inventor[i].name == nam && do1 == false){
+			if(Inventor[i].name == nam && used1 == false){
 				Inventor[i].num = Inventor[i].num-1;
 				if(Inventor[i].num <=0){
 					Inventor[i].name = string.Empty;
 				}
-				do1 = true;
+				used1 = true;
 			}
-			if(Inventor[i].name == nam2 && do2 == false){
+			if(Inventor[i].name == nam2 && used2 == false){
 				Inventor[i].num = Inventor[i].num-1;
 				if(Inventor[i].num <=0){
 					Inventor[i].name = string.Empty;
 				}
-				do2 = true;
+				used2 = true;
 			}
-			if(Inventor[i].name == nam3 && do3 == false){
+			if(Inventor[i].name == nam3 && used3 == false){
 				Inventor[i].num = Inventor[i].num-1;
 				if(Inventor[i].num <=0){
 					Inventor[i].name = string.Empty;
 				}
-				do3 = true;
+				used3 = true;
 			}
 		}
 	}
@@ -480,38 +480,38 @@ public class InvTest : MonoBehaviour {
 			if(Physics.Raycast(camera.transform.position, camera.transform.forward, out hit, 20)){
 				Collider hitem = hit.collider;
 				if(hitem.tag == "Item" && hitem.GetComponent<Items>()){
-					bool qw = false;
+					bool taken = false;
 					for(int i = 0; i < panel.Length; i++){
 						// An empty slot earlier than a matching stack takes the item, so stacks
 						// may split across slots.
-						if(panel[i].name == string.Empty && qw == false){
+						if(panel[i].name == string.Empty && taken == false){
 							panel[i].name = hitem.GetComponent<Items>().name;
 							panel[i].myType = hitem.GetComponent<Items>().myType;
 							panel[i].num = 1;
-							qw = true;
+							taken = true;
 						}
-						else if(panel[i].name == hitem.GetComponent<Items>().name && qw == false && panel[i].myType == Items.ItemType.item){
+						else if(panel[i].name == hitem.GetComponent<Items>().name && taken == false && panel[i].myType == Items.ItemType.item){
 							panel[i].num = panel[i].num+1;
-							qw = true;
+							taken = true;
 						}
 					}
-					if(qw == false){
+					if(taken == false){
 						for(int i = 0; i < Inventor.Length; i++){
-							if(Inventor[i].name == string.Empty && qw == false){
+							if(Inventor[i].name == string.Empty && taken == false){
 								Inventor[i].name = hitem.GetComponent<Items>().name;
 								Inventor[i].myType = hitem.GetComponent<Items>().myType;
 								Inventor[i].num = 1;
-								qw = true;
+								taken = true;
 							}
-							else if(Inventor[i].name == hitem.GetComponent<Items>().name && qw == false && Inventor[i].myType == Items.ItemType.item){
+							else if(Inventor[i].name == hitem.GetComponent<Items>().name && taken == false && Inventor[i].myType == Items.ItemType.item){
 								Inventor[i].num = Inventor[i].num+1;
-								qw = true;
+								taken = true;
 							}
 						}
 					}
 					// The world object is destroyed only when a slot took it; with everything full
 					// it stays.
-					if(qw == true){
+					if(taken == true){
 						Destroy(hitem.gameObject);
 					}
 				}
