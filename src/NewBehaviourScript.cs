@@ -4,9 +4,6 @@ using UnityEngine;
 
 [Serializable]
 public class NewBehaviourScript : MonoBehaviour {
-    public NewBehaviourScript () {
-    }
-    
     public virtual void Main () {
         // Build index 1 must be listed in the build settings.
         Application.LoadLevel(1);
