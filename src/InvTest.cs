@@ -336,12 +336,10 @@ public class InvTest : MonoBehaviour {
 						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), Resources.Load(Recipes[shown].item3.name, typeof(Texture2D)) as Texture2D, sel);
 					}
 					else{
-						{
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", outputStyle);
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*column+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
-							GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
-						}
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", outputStyle);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+Screen.width/20, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*2, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
+						GUI.Button(new Rect(startI.x + (Screen.width/20)*column+(Screen.width/20)*3, startI.y+(Screen.height/1.2f/10.9f)*row, Screen.height/1.2f/10.9f, Screen.height/1.2f/10.9f), "", sel);
 					}
 					row++;
 					// After eight rows the layout moves to the second column.
