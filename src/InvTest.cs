@@ -36,8 +36,8 @@ public class InvTest : MonoBehaviour {
 	public bool enab = false;
 	void OnGUI(){
 		GUI.skin = sk;
-		// Hotbar origin; every slot is a square of side Screen.height/1.2/10.9, about 12.3 px per
-		// 135 px of height, while slots step Screen.width/20 apart, so at 1920x1080 a 99 px slot
+		// Hotbar origin; every slot is a square of side Screen.height/1.2/10.9, about 10.3 px per
+		// 135 px of height, while slots step Screen.width/20 apart, so at 1920x1080 an 83 px slot
 		// sits in a 96 px stride.
 		Rect start = new Rect(Screen.width/4+Screen.width/34, Screen.height - Screen.height/1.2f/10.9f, Screen.width/25, Screen.width/25);
 		// Nine hotbar slots are indexed without bounds checks, so panel must hold at least nine
